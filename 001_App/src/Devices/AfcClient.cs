@@ -65,7 +65,7 @@ public sealed class AfcClient : ClientBase
 
 	public AfcClient(string? value = null)
 	{
-		global::App.Files.i.a(value);
+		ToolLocator.MakeExecutable(value!);
 	}
 
 	/// <summary>

@@ -1,0 +1,12 @@
+namespace A;
+
+public static class Platform
+{
+	/// <summary>
+	/// True where the OS is not Windows; on Windows tool names get a suffix instead.
+	/// </summary>
+	public static bool a()
+	{
+		return !OperatingSystem.IsWindows();
+	}
+}

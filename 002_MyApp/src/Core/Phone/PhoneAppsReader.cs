@@ -1,0 +1,8 @@
+namespace MyApp.Core.Phone;
+
+public sealed class PhoneAppsReader
+{
+    public PhoneAppsReader(string phoneAppsDirectory)
+    {
+    }
+}
