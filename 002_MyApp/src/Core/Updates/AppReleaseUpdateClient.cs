@@ -56,16 +56,16 @@ public sealed class AppReleaseUpdateClient
         var path = Path.Combine(folder, Path.GetFileName(release.Installer.LocalPath));
         try
         {
+            // The bytes are hashed as they are written, so the file is not read back.
+            using var sha256 = SHA256.Create();
             using (var response = await _http.GetAsync(release.Installer, HttpCompletionOption.ResponseHeadersRead, ct))
             {
                 response.EnsureSuccessStatusCode();
                 await using var file = File.Create(path);
-                await response.Content.CopyToAsync(file, ct);
+                await using var hashing = new CryptoStream(file, sha256, CryptoStreamMode.Write);
+                await response.Content.CopyToAsync(hashing, ct);
             }
-            byte[] hash;
-            await using (var file = File.OpenRead(path))
-                hash = await SHA256.HashDataAsync(file, ct);
-            if (!Convert.ToHexString(hash).Equals(release.Sha256, StringComparison.OrdinalIgnoreCase))
+            if (!Convert.ToHexString(sha256.Hash!).Equals(release.Sha256, StringComparison.OrdinalIgnoreCase))
                 throw new InvalidDataException("Контрольная сумма обновления не совпала с опубликованной.");
             return path;
         }
