@@ -3,7 +3,8 @@
 //   with its password gets a new token, anything else a refusal.
 // - the program's release server: it serves the installers of a folder given at start, named
 //   PRODUCT-VERSION.EXT (Skachun-1.2.0.exe), a feed computed from them and the files themselves.
-// Start: dotnet run --project stubs -- --urls http://127.0.0.1:5080 --accounts user@example.com:secret --releases ./releases
+// Start: dotnet run --project stubs -- --urls http://127.0.0.1:5080 --accounts user@example.com:secret --releases ../releases
+//        (run from the repository root; dotnet run starts in stubs/, so ../releases is the root's releases folder)
 using System.Security.Cryptography;
 
 StandIn.Build(args).Run();
