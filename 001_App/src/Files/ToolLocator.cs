@@ -62,16 +62,22 @@ public static class ToolLocator
 		{
 			return;
 		}
-		// Adds execute rights for user, group and others on every top-level file; errors are
-		// ignored.
+		// Adds execute rights for user, group and others on every top-level file; a file whose mode
+		// cannot be read or changed is skipped and the others are still marked.
 		if (!OperatingSystem.IsWindows())
 		{
 			try
 			{
 				foreach (string path in Directory.EnumerateFiles(gameDirectory))
 				{
-					UnixFileMode unixFileMode = File.GetUnixFileMode(path);
-					File.SetUnixFileMode(path, unixFileMode | UnixFileMode.UserExecute | UnixFileMode.GroupExecute | UnixFileMode.OtherExecute);
+					try
+					{
+						UnixFileMode unixFileMode = File.GetUnixFileMode(path);
+						File.SetUnixFileMode(path, unixFileMode | UnixFileMode.UserExecute | UnixFileMode.GroupExecute | UnixFileMode.OtherExecute);
+					}
+					catch
+					{
+					}
 				}
 			}
 			catch
