@@ -16,13 +16,13 @@ public static class ToolLocator
 	};
 
 	/// <summary>
-	/// When Platform.a() is false the name gets a suffix and the game folder path is returned even
+	/// When Platform.IsUnix() is false the name gets a suffix and the game folder path is returned even
 	/// if absent. Otherwise the game folder is checked, then the fixed search folders, and the bare
 	/// name is the fallback.
 	/// </summary>
 	public static string ResolveToolPath(string gameDirectory, string executableName)
 	{
-		if (!global::A.Platform.a())
+		if (!Platform.IsUnix())
 		{
 			return Path.Combine(gameDirectory, executableName + StringTable.i());
 		}
@@ -58,7 +58,7 @@ public static class ToolLocator
 
 	public static void MakeExecutable(string gameDirectory)
 	{
-		if (!global::A.Platform.a() || !Directory.Exists(gameDirectory))
+		if (!Platform.IsUnix() || !Directory.Exists(gameDirectory))
 		{
 			return;
 		}

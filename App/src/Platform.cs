@@ -1,11 +1,11 @@
-namespace A;
+namespace App;
 
 public static class Platform
 {
 	/// <summary>
 	/// True where the OS is not Windows; on Windows tool names get a suffix instead.
 	/// </summary>
-	public static bool a()
+	public static bool IsUnix()
 	{
 		return !OperatingSystem.IsWindows();
 	}
