@@ -16,28 +16,27 @@ public static class ToolLocator
 	};
 
 	/// <summary>
-	/// When Platform.IsUnix() is false the name gets a suffix and the game folder path is returned even
-	/// if absent. Otherwise the game folder is checked, then the fixed search folders, and the bare
-	/// name is the fallback.
+	/// When Platform.IsUnix() is false the name gets a suffix and the tool folder path is returned
+	/// even if absent. Otherwise the tool folder is checked, then the fixed search folders, and the
+	/// bare name is the fallback.
 	/// </summary>
-	public static string ResolveToolPath(string gameDirectory, string executableName)
+	public static string ResolveToolPath(string toolDirectory, string executableName)
 	{
 		if (!Platform.IsUnix())
 		{
-			return Path.Combine(gameDirectory, executableName + StringTable.i());
+			return Path.Combine(toolDirectory, executableName + StringTable.i());
 		}
-		string text = Path.Combine(gameDirectory, executableName);
-		if (File.Exists(text))
+		string toolPath = Path.Combine(toolDirectory, executableName);
+		if (File.Exists(toolPath))
 		{
-			return text;
+			return toolPath;
 		}
-		string[] array = SearchDirectories;
-		foreach (string path in array)
+		foreach (string directory in SearchDirectories)
 		{
-			string text2 = Path.Combine(path, executableName);
-			if (File.Exists(text2))
+			string path = Path.Combine(directory, executableName);
+			if (File.Exists(path))
 			{
-				return text2;
+				return path;
 			}
 		}
 		return executableName;
@@ -46,9 +45,9 @@ public static class ToolLocator
 	/// <summary>
 	/// A bare name means no file was found, so it reports false.
 	/// </summary>
-	public static bool ToolExists(string gameDirectory, string executableName)
+	public static bool ToolExists(string toolDirectory, string executableName)
 	{
-		string path = ResolveToolPath(gameDirectory, executableName);
+		string path = ResolveToolPath(toolDirectory, executableName);
 		if (Path.IsPathRooted(path))
 		{
 			return File.Exists(path);
@@ -56,9 +55,9 @@ public static class ToolLocator
 		return false;
 	}
 
-	public static void MakeExecutable(string gameDirectory)
+	public static void MakeExecutable(string toolDirectory)
 	{
-		if (!Platform.IsUnix() || !Directory.Exists(gameDirectory))
+		if (!Platform.IsUnix() || !Directory.Exists(toolDirectory))
 		{
 			return;
 		}
@@ -68,12 +67,11 @@ public static class ToolLocator
 		{
 			try
 			{
-				foreach (string path in Directory.EnumerateFiles(gameDirectory))
+				foreach (string path in Directory.EnumerateFiles(toolDirectory))
 				{
 					try
 					{
-						UnixFileMode unixFileMode = File.GetUnixFileMode(path);
-						File.SetUnixFileMode(path, unixFileMode | UnixFileMode.UserExecute | UnixFileMode.GroupExecute | UnixFileMode.OtherExecute);
+						File.SetUnixFileMode(path, File.GetUnixFileMode(path) | UnixFileMode.UserExecute | UnixFileMode.GroupExecute | UnixFileMode.OtherExecute);
 					}
 					catch
 					{
@@ -86,7 +84,7 @@ public static class ToolLocator
 		}
 		try
 		{
-			using Process? process = Process.Start(new ProcessStartInfo(StringTable.fM(), [StringTable.fm(), StringTable.fN(), gameDirectory])
+			using Process? process = Process.Start(new ProcessStartInfo(StringTable.fM(), [StringTable.fm(), StringTable.fN(), toolDirectory])
 			{
 				UseShellExecute = false,
 				CreateNoWindow = true,
