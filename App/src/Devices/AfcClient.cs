@@ -255,7 +255,7 @@ public sealed class AfcClient : ClientBase
 
 	public static string GetRemotePath(RemoteFileInfo f)
 	{
-		return StringTable.CachedString843() + f.a();
+		return StringTable.CachedString843() + f.GetPath();
 	}
 
 	/// <summary>
@@ -353,18 +353,18 @@ public sealed class AfcClient : ClientBase
 			{
 				ct.ThrowIfCancellationRequested();
 				RemoteFileInfo file = assets[i];
-				string text = FileUtils.GetUniqueTargetPath(targetFolder, file.B(), file.b());
+				string text = FileUtils.GetUniqueTargetPath(targetFolder, file.GetName(), file.GetSize());
 				// GetUniqueTargetPath may hand back an existing file of matching size, which is
 				// treated as done and reported at full size.
-				if (File.Exists(text) && new FileInfo(text).Length == file.b())
+				if (File.Exists(text) && new FileInfo(text).Length == file.GetSize())
 				{
 					list.Add(text);
-					progress?.Invoke(i + 1, assets.Count, file.B(), file.b(), file.b());
+					progress?.Invoke(i + 1, assets.Count, file.GetName(), file.GetSize(), file.GetSize());
 					continue;
 				}
-				if (AfcFileOpen(handles.AfcHandle, file.a(), AfcFileModeRead, out var fileHandle) != 0)
+				if (AfcFileOpen(handles.AfcHandle, file.GetPath(), AfcFileModeRead, out var fileHandle) != 0)
 				{
-					throw new InvalidOperationException(StringTable.CachedString910() + file.B() + StringTable.CachedString911());
+					throw new InvalidOperationException(StringTable.CachedString910() + file.GetName() + StringTable.CachedString911());
 				}
 				// Data goes to a side file first and is moved over the target only after every
 				// chunk is written, so an interrupted copy never leaves a partial file under the
@@ -380,7 +380,7 @@ public sealed class AfcClient : ClientBase
 							ct.ThrowIfCancellationRequested();
 							if (AfcFileRead(handles.AfcHandle, fileHandle, array, (uint)array.Length, out var bytesRead) != 0)
 							{
-								throw new InvalidOperationException(StringTable.CachedString912() + file.B() + StringTable.CachedString913());
+								throw new InvalidOperationException(StringTable.CachedString912() + file.GetName() + StringTable.CachedString913());
 							}
 							if (bytesRead == 0)
 							{
@@ -388,16 +388,16 @@ public sealed class AfcClient : ClientBase
 							}
 							fileStream.Write(array, 0, (int)bytesRead);
 							num += bytesRead;
-							progress?.Invoke(i + 1, assets.Count, file.B(), num, file.b());
+							progress?.Invoke(i + 1, assets.Count, file.GetName(), num, file.GetSize());
 						}
 					}
 					File.Move(text2, text, overwrite: true);
 					// Timestamp failures are ignored; the copy itself already succeeded.
-					if (file.C() > DateTime.MinValue)
+					if (file.GetModified() > DateTime.MinValue)
 					{
 						try
 						{
-							File.SetLastWriteTime(text, file.C());
+							File.SetLastWriteTime(text, file.GetModified());
 						}
 						catch
 						{

@@ -28,17 +28,17 @@ public sealed class RemoteFileInfo
 	/// <summary>
 	/// The path on the device.
 	/// </summary>
-	public string a()
+	public string GetPath()
 	{
 		return path;
 	}
 
-	public string B()
+	public string GetName()
 	{
 		return name;
 	}
 
-	public long b()
+	public long GetSize()
 	{
 		return size;
 	}
@@ -46,7 +46,7 @@ public sealed class RemoteFileInfo
 	/// <summary>
 	/// DateTime.MinValue when the device gave no time.
 	/// </summary>
-	public DateTime C()
+	public DateTime GetModified()
 	{
 		return modified;
 	}
