@@ -63,9 +63,9 @@ public sealed class AfcClient : ClientBase
 	[DllImport(LibraryName, EntryPoint = "afc_file_close", CallingConvention = CallingConvention.Cdecl)]
 	private static extern int AfcFileClose(nint client, ulong fileHandle);
 
-	public AfcClient(string? value = null)
+	public AfcClient(string? toolDirectory = null)
 	{
-		ToolLocator.MakeExecutable(value!);
+		ToolLocator.MakeExecutable(toolDirectory!);
 	}
 
 	/// <summary>
@@ -150,21 +150,21 @@ public sealed class AfcClient : ClientBase
 	/// The native list is a null-terminated array of UTF-8 string pointers; a zero pointer yields
 	/// an empty list. The list is freed here after copying, so callers must not free it again.
 	/// </summary>
-	private static List<string> ReadStringList(nint d)
+	private static List<string> ReadStringList(nint stringList)
 	{
 		List<string> list = new List<string>();
-		if (d == nint.Zero)
+		if (stringList == nint.Zero)
 		{
 			return list;
 		}
-		for (int i = 0; Marshal.ReadIntPtr(d, i * nint.Size) != nint.Zero; i++)
+		for (int i = 0; Marshal.ReadIntPtr(stringList, i * nint.Size) != nint.Zero; i++)
 		{
-			nint ptr = Marshal.ReadIntPtr(d, i * nint.Size);
+			nint ptr = Marshal.ReadIntPtr(stringList, i * nint.Size);
 			list.Add(Marshal.PtrToStringUTF8(ptr) ?? StringTable.J());
 		}
 		try
 		{
-			AfcDictionaryFree(d);
+			AfcDictionaryFree(stringList);
 		}
 		catch
 		{
@@ -175,27 +175,27 @@ public sealed class AfcClient : ClientBase
 	/// <summary>
 	/// A directory that cannot be read yields an empty list instead of an error.
 	/// </summary>
-	private static List<string> ReadDirectory(nint e, string p)
+	private static List<string> ReadDirectory(nint afc, string path)
 	{
-		if (AfcReadDirectory(e, p, out var d) != 0)
+		if (AfcReadDirectory(afc, path, out var dirList) != 0)
 		{
 			return new List<string>();
 		}
-		return ReadStringList(d);
+		return ReadStringList(dirList);
 	}
 
 	/// <summary>
 	/// File info arrives as alternating key and value strings; an odd trailing entry is dropped,
 	/// and a failed lookup gives an empty dictionary.
 	/// </summary>
-	private static Dictionary<string, string> GetFileInfo(nint e, string p)
+	private static Dictionary<string, string> GetFileInfo(nint afc, string path)
 	{
 		Dictionary<string, string> dictionary = new Dictionary<string, string>();
-		if (AfcGetFileInfo(e, p, out var d) != 0)
+		if (AfcGetFileInfo(afc, path, out var fileInfo) != 0)
 		{
 			return dictionary;
 		}
-		List<string> list = ReadStringList(d);
+		List<string> list = ReadStringList(fileInfo);
 		for (int i = 0; i + 1 < list.Count; i += 2)
 		{
 			dictionary[list[i]] = list[i + 1];
@@ -207,48 +207,46 @@ public sealed class AfcClient : ClientBase
 	/// Walks one directory level of folders and then their files, skipping dot entries. Progress is
 	/// reported every 50 entries, dot files included, and once more with the final count.
 	/// </summary>
-	public Task<List<RemoteFileInfo>> ListRemoteFilesAsync(string udid, Action<int>? progress = null, CancellationToken ct = default(CancellationToken))
+	public Task<List<RemoteFileInfo>> ListRemoteFilesAsync(string udid, Action<int>? progress = null, CancellationToken ct = default)
 	{
 		return Task.Run(delegate
 		{
 			using DeviceHandles handles = Connect(udid);
 			List<RemoteFileInfo> list = new List<RemoteFileInfo>();
-			int num = 0;
-			foreach (string item in from d in ReadDirectory(handles.AfcHandle, StringTable.CachedString906())
+			int count = 0;
+			foreach (string folder in from d in ReadDirectory(handles.AfcHandle, StringTable.CachedString906())
 				where !d.StartsWith('.')
 				select d)
 			{
 				ct.ThrowIfCancellationRequested();
-				foreach (string item2 in ReadDirectory(handles.AfcHandle, StringTable.CachedString907() + item))
+				foreach (string name in ReadDirectory(handles.AfcHandle, StringTable.CachedString907() + folder))
 				{
 					ct.ThrowIfCancellationRequested();
-					num++;
-					if (num % 50 == 0)
+					count++;
+					if (count % 50 == 0)
 					{
-						progress?.Invoke(num);
+						progress?.Invoke(count);
 					}
-					if (item2.StartsWith('.'))
+					if (name.StartsWith('.'))
 					{
 						continue;
 					}
-					bool? flag = FileUtils.ClassifyExtension(item2);
-					if (flag.HasValue)
+					if (FileUtils.ClassifyExtension(name) is bool isVideo)
 					{
-						bool valueOrDefault = flag.GetValueOrDefault();
-						string p = StringTable.CachedString907() + item + StringTable.aZ() + item2;
-						Dictionary<string, string> source = GetFileInfo(handles.AfcHandle, p);
+						string path = StringTable.CachedString907() + folder + StringTable.aZ() + name;
+						Dictionary<string, string> info = GetFileInfo(handles.AfcHandle, path);
 						// A missing or unparsable size leaves 0.
-						long.TryParse(source.GetValueOrDefault(StringTable.CachedString908()), out var result);
+						long.TryParse(info.GetValueOrDefault(StringTable.CachedString908()), out var size);
 						// The time value is divided by 1,000,000 before being read as Unix
 						// milliseconds, e.g. 1,700,000,000,000,000,000 becomes 1,700,000,000,000
 						// ms. Missing or non-positive values become DateTime.MinValue, which later
 						// skips setting the file time.
-						DateTime modified = ((long.TryParse(source.GetValueOrDefault(StringTable.CachedString909()), out var result2) && result2 > 0) ? DateTimeOffset.FromUnixTimeMilliseconds(result2 / 1000000).LocalDateTime : DateTime.MinValue);
-						list.Add(new RemoteFileInfo(p, item2, result, modified, valueOrDefault));
+						DateTime modified = (long.TryParse(info.GetValueOrDefault(StringTable.CachedString909()), out var time) && time > 0) ? DateTimeOffset.FromUnixTimeMilliseconds(time / 1000000).LocalDateTime : DateTime.MinValue;
+						list.Add(new RemoteFileInfo(path, name, size, modified, isVideo));
 					}
 				}
 			}
-			progress?.Invoke(num);
+			progress?.Invoke(count);
 			return list;
 		}, ct);
 	}
@@ -262,9 +260,9 @@ public sealed class AfcClient : ClientBase
 	/// Reads in 64 KiB chunks and stops once more than MaxThumbnailSize bytes are buffered; empty
 	/// or oversized results give null. expectedSize is not read.
 	/// </summary>
-	private static byte[]? ReadThumbnail(nint c, string filePath, long expectedSize)
+	private static byte[]? ReadThumbnail(nint afc, string filePath, long expectedSize)
 	{
-		if (AfcFileOpen(c, filePath, AfcFileModeRead, out var fileHandle) != 0)
+		if (AfcFileOpen(afc, filePath, AfcFileModeRead, out var fileHandle) != 0)
 		{
 			return null;
 		}
@@ -274,7 +272,7 @@ public sealed class AfcClient : ClientBase
 			byte[] data = new byte[65536];
 			while (memoryStream.Length <= MaxThumbnailSize)
 			{
-				if (AfcFileRead(c, fileHandle, data, (uint)data.Length, out var bytesRead) != 0)
+				if (AfcFileRead(afc, fileHandle, data, (uint)data.Length, out var bytesRead) != 0)
 				{
 					return null;
 				}
@@ -293,7 +291,7 @@ public sealed class AfcClient : ClientBase
 		}
 		finally
 		{
-			AfcFileClose(c, fileHandle);
+			AfcFileClose(afc, fileHandle);
 		}
 	}
 
@@ -302,7 +300,7 @@ public sealed class AfcClient : ClientBase
 	/// cancellation escapes. Matching names starting with a given prefix win, otherwise the first
 	/// match is used.
 	/// </summary>
-	public Task DownloadThumbnailsAsync(string udid, IReadOnlyList<RemoteFileInfo> assets, Action<RemoteFileInfo, byte[]> onThumb, CancellationToken ct = default(CancellationToken))
+	public Task DownloadThumbnailsAsync(string udid, IReadOnlyList<RemoteFileInfo> assets, Action<RemoteFileInfo, byte[]> onThumb, CancellationToken ct = default)
 	{
 		return Task.Run(delegate
 		{
@@ -318,11 +316,11 @@ public sealed class AfcClient : ClientBase
 						select d).ToList();
 					if (list.Count != 0)
 					{
-						string text = list.FirstOrDefault((string d) => d.StartsWith(StringTable.CachedString905(), StringComparison.Ordinal)) ?? list[0];
-						byte[]? array = ReadThumbnail(handles.AfcHandle, filePath + StringTable.aZ() + text, 0L);
-						if (array != null)
+						string thumbnail = list.FirstOrDefault((string d) => d.StartsWith(StringTable.CachedString905(), StringComparison.Ordinal)) ?? list[0];
+						byte[]? data = ReadThumbnail(handles.AfcHandle, filePath + StringTable.aZ() + thumbnail, 0L);
+						if (data != null)
 						{
-							onThumb(asset, array);
+							onThumb(asset, data);
 						}
 					}
 				}
@@ -341,24 +339,24 @@ public sealed class AfcClient : ClientBase
 	/// Returns local paths in input order, including files skipped because a same-size copy already
 	/// exists.
 	/// </summary>
-	public Task<List<string>> CopyFilesAsync(string udid, IReadOnlyList<RemoteFileInfo> assets, string targetFolder, Action<int, int, string, long, long>? progress = null, CancellationToken ct = default(CancellationToken))
+	public Task<List<string>> CopyFilesAsync(string udid, IReadOnlyList<RemoteFileInfo> assets, string targetFolder, Action<int, int, string, long, long>? progress = null, CancellationToken ct = default)
 	{
 		return Task.Run(delegate
 		{
 			Directory.CreateDirectory(targetFolder);
 			using DeviceHandles handles = Connect(udid);
 			List<string> list = new List<string>();
-			byte[] array = new byte[CopyBufferSize];
+			byte[] buffer = new byte[CopyBufferSize];
 			for (int i = 0; i < assets.Count; i++)
 			{
 				ct.ThrowIfCancellationRequested();
 				RemoteFileInfo file = assets[i];
-				string text = FileUtils.GetUniqueTargetPath(targetFolder, file.GetName(), file.GetSize());
+				string targetPath = FileUtils.GetUniqueTargetPath(targetFolder, file.GetName(), file.GetSize());
 				// GetUniqueTargetPath may hand back an existing file of matching size, which is
 				// treated as done and reported at full size.
-				if (File.Exists(text) && new FileInfo(text).Length == file.GetSize())
+				if (File.Exists(targetPath) && new FileInfo(targetPath).Length == file.GetSize())
 				{
-					list.Add(text);
+					list.Add(targetPath);
 					progress?.Invoke(i + 1, assets.Count, file.GetName(), file.GetSize(), file.GetSize());
 					continue;
 				}
@@ -369,16 +367,16 @@ public sealed class AfcClient : ClientBase
 				// Data goes to a side file first and is moved over the target only after every
 				// chunk is written, so an interrupted copy never leaves a partial file under the
 				// final name.
-				string text2 = text + StringTable.Dj();
+				string tempPath = targetPath + StringTable.Dj();
 				try
 				{
-					long num = 0L;
-					using (FileStream fileStream = File.Create(text2))
+					long copied = 0L;
+					using (FileStream fileStream = File.Create(tempPath))
 					{
 						while (true)
 						{
 							ct.ThrowIfCancellationRequested();
-							if (AfcFileRead(handles.AfcHandle, fileHandle, array, (uint)array.Length, out var bytesRead) != 0)
+							if (AfcFileRead(handles.AfcHandle, fileHandle, buffer, (uint)buffer.Length, out var bytesRead) != 0)
 							{
 								throw new InvalidOperationException(StringTable.CachedString912() + file.GetName() + StringTable.CachedString913());
 							}
@@ -386,30 +384,30 @@ public sealed class AfcClient : ClientBase
 							{
 								break;
 							}
-							fileStream.Write(array, 0, (int)bytesRead);
-							num += bytesRead;
-							progress?.Invoke(i + 1, assets.Count, file.GetName(), num, file.GetSize());
+							fileStream.Write(buffer, 0, (int)bytesRead);
+							copied += bytesRead;
+							progress?.Invoke(i + 1, assets.Count, file.GetName(), copied, file.GetSize());
 						}
 					}
-					File.Move(text2, text, overwrite: true);
+					File.Move(tempPath, targetPath, overwrite: true);
 					// Timestamp failures are ignored; the copy itself already succeeded.
 					if (file.GetModified() > DateTime.MinValue)
 					{
 						try
 						{
-							File.SetLastWriteTime(text, file.GetModified());
+							File.SetLastWriteTime(targetPath, file.GetModified());
 						}
 						catch
 						{
 						}
 					}
-					list.Add(text);
+					list.Add(targetPath);
 				}
 				catch
 				{
 					try
 					{
-						File.Delete(text2);
+						File.Delete(tempPath);
 					}
 					catch
 					{
