@@ -1,4 +1,3 @@
-using System.Runtime.CompilerServices;
 using App.Localization;
 
 namespace App.Files;
@@ -64,21 +63,15 @@ public static class FileUtils
 		}
 		string fileNameWithoutExtension = Path.GetFileNameWithoutExtension(fileName);
 		string extension = Path.GetExtension(fileName);
-		int num = 1;
+		int number = 1;
 		while (true)
 		{
-			string path2 = folder;
-			DefaultInterpolatedStringHandler defaultInterpolatedStringHandler = new DefaultInterpolatedStringHandler(1, 3);
-			defaultInterpolatedStringHandler.AppendFormatted(fileNameWithoutExtension);
-			defaultInterpolatedStringHandler.AppendLiteral(StringTable.CC());
-			defaultInterpolatedStringHandler.AppendFormatted(num);
-			defaultInterpolatedStringHandler.AppendFormatted(extension);
-			path = Path.Combine(path2, defaultInterpolatedStringHandler.ToStringAndClear());
+			path = Path.Combine(folder, $"{fileNameWithoutExtension}{StringTable.CC()}{number}{extension}");
 			if (!File.Exists(path) || new FileInfo(path).Length == expectedSize)
 			{
 				break;
 			}
-			num++;
+			number++;
 		}
 		return path;
 	}
@@ -94,19 +87,10 @@ public static class FileUtils
 		{
 			if (bytes < 1048576)
 			{
-				DefaultInterpolatedStringHandler defaultInterpolatedStringHandler = new DefaultInterpolatedStringHandler(3, 1);
-				defaultInterpolatedStringHandler.AppendFormatted(Math.Max(1L, bytes / 1024));
-				defaultInterpolatedStringHandler.AppendLiteral(StringTable.fc());
-				return defaultInterpolatedStringHandler.ToStringAndClear();
+				return $"{Math.Max(1L, bytes / 1024)}{StringTable.fc()}";
 			}
-			DefaultInterpolatedStringHandler defaultInterpolatedStringHandler2 = new DefaultInterpolatedStringHandler(3, 1);
-			defaultInterpolatedStringHandler2.AppendFormatted((double)bytes / 1048576.0, StringTable.fD());
-			defaultInterpolatedStringHandler2.AppendLiteral(StringTable.fd());
-			return defaultInterpolatedStringHandler2.ToStringAndClear();
+			return (bytes / 1048576.0).ToString(StringTable.fD()) + StringTable.fd();
 		}
-		DefaultInterpolatedStringHandler defaultInterpolatedStringHandler3 = new DefaultInterpolatedStringHandler(3, 1);
-		defaultInterpolatedStringHandler3.AppendFormatted((double)bytes / 1.073741824E+09, StringTable.fD());
-		defaultInterpolatedStringHandler3.AppendLiteral(StringTable.fE());
-		return defaultInterpolatedStringHandler3.ToStringAndClear();
+		return (bytes / 1073741824.0).ToString(StringTable.fD()) + StringTable.fE();
 	}
 }
